@@ -1,6 +1,40 @@
 namespace Solredex.CC.CarteManageUserControl.UserInfoService {
 
 
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="UserInfoServiceSoap", Namespace="http://tempuri.org/")]
+    public partial class UserInfoService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <remarks>The server's address comes from the hosting program's appSettings key "ServerUrl".</remarks>
+        public UserInfoService() {
+            this.Url = System.Configuration.ConfigurationManager.AppSettings["ServerUrl"] + "/UserInfoService.asmx";
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetUserInfoByID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public UserInfoModel GetUserInfoByID(int id) {
+            object[] results = this.Invoke("GetUserInfoByID", new object[] {
+                        id});
+            return ((UserInfoModel)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateUserInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int UpdateUserInfo(AccountInfoModel accountInfo) {
+            object[] results = this.Invoke("UpdateUserInfo", new object[] {
+                        accountInfo});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateCompanyInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int UpdateCompanyInfo(CompanyInfoModel companyInfo) {
+            object[] results = this.Invoke("UpdateCompanyInfo", new object[] {
+                        companyInfo});
+            return ((int)(results[0]));
+        }
+    }
+
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.225")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
