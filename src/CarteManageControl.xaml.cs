@@ -62,6 +62,10 @@ namespace Solredex.CC.CarteManageUserControl
         #region 一级选项点击触发LOAD事件相应的方法=========================================================================================================================
         void tabControl_CarteManage_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            // SelectionChanged bubbles: a pick in a ComboBox of a tab is not a tab change.
+            if (e.OriginalSource != this.tabControl_CarteManage)
+                return;
+
             // The browser is a separate floating window laid over this control, so it is closed on
             // every tab change. Otherwise it would stay on top of the other tabs. Clearing the
             // field also makes web_DocumentCompleted ignore a page that finishes loading after the
