@@ -398,7 +398,7 @@ namespace Solredex.CC.CarteManageUserControl
             webbrowser.IsWebBrowserContextMenuEnabled = false;
             // The GUID makes every request URL unique, so the browser never shows a cached copy of
             // the design page.
-            string url = string.Format("http://203.0.113.10/Client/ClientTemplate?accountID={0}&r={1}", m_DataContextModel.ID,Guid.NewGuid().ToString());
+            string url = string.Format(UserInfoService.UserInfoService.ServerUrl + "/Client/ClientTemplate?accountID={0}&r={1}", m_DataContextModel.ID,Guid.NewGuid().ToString());
             webbrowser.Navigate(new Uri(url));
         }
         //控制我们上边设置的显示

@@ -7,9 +7,18 @@ namespace Solredex.CC.CarteManageUserControl.UserInfoService {
     [System.Web.Services.WebServiceBindingAttribute(Name="UserInfoServiceSoap", Namespace="http://tempuri.org/")]
     public partial class UserInfoService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        /// <remarks>The server's address comes from the hosting program's appSettings key "ServerUrl".</remarks>
+        /// <summary>
+        /// The server's address, from the hosting program's appSettings key "ServerUrl". It is read
+        /// before the first client is built, whose base class may take over the configuration system.
+        /// </summary>
+        public static readonly string ServerUrl;
+        
+        static UserInfoService() {
+            ServerUrl = System.Configuration.ConfigurationManager.AppSettings["ServerUrl"];
+        }
+        
         public UserInfoService() {
-            this.Url = System.Configuration.ConfigurationManager.AppSettings["ServerUrl"] + "/UserInfoService.asmx";
+            this.Url = ServerUrl + "/UserInfoService.asmx";
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetUserInfoByID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
