@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media;
-using Form = System.Windows.Forms.Form;
+using WinForms = System.Windows.Forms;
 
 namespace Solredex.CC.WebBrowserHelper
 {
@@ -14,10 +14,10 @@ namespace Solredex.CC.WebBrowserHelper
     {
         private readonly FrameworkElement m_placementTarget;
         private readonly Window m_owner;
-        private readonly System.Windows.Forms.NativeWindow m_ownerHandle = new System.Windows.Forms.NativeWindow();
-        private readonly Form m_form;
+        private readonly WinForms.NativeWindow m_ownerHandle = new WinForms.NativeWindow();
+        private readonly WinForms.Form m_form;
 
-        public System.Windows.Forms.WebBrowser WebBrowser { get; private set; }
+        public WinForms.WebBrowser WebBrowser { get; private set; }
 
         public WebBrowserOverlayWF(FrameworkElement placementTarget)
         {
@@ -25,13 +25,13 @@ namespace Solredex.CC.WebBrowserHelper
             m_owner = Window.GetWindow(placementTarget);
             m_ownerHandle.AssignHandle(new WindowInteropHelper(m_owner).Handle);
 
-            m_form = new Form
+            m_form = new WinForms.Form
             {
-                FormBorderStyle = System.Windows.Forms.FormBorderStyle.None,
+                FormBorderStyle = WinForms.FormBorderStyle.None,
                 ShowInTaskbar = false,
-                StartPosition = System.Windows.Forms.FormStartPosition.Manual
+                StartPosition = WinForms.FormStartPosition.Manual
             };
-            WebBrowser = new System.Windows.Forms.WebBrowser { Dock = System.Windows.Forms.DockStyle.Fill };
+            WebBrowser = new WinForms.WebBrowser { Dock = WinForms.DockStyle.Fill };
             m_form.Controls.Add(WebBrowser);
             // 先创建窗体句柄，隐藏时浏览器也能加载页面
             m_form.CreateControl();
