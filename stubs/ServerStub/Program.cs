@@ -28,14 +28,16 @@ var companyFields = new Dictionary<string, string>
 
 Dictionary<string, string?>? Find(string? id) => accounts.FirstOrDefault(account => account["ID"] == id);
 
-string? RegionName(string? id)
+// Region names by ID, read once from Region.dll.
+var regionNames = new Dictionary<string, string>();
+using (var connection = new SqliteConnection("Data Source=" + Path.Combine(AppContext.BaseDirectory, "Region.dll") + ";Mode=ReadOnly"))
 {
-    using var connection = new SqliteConnection("Data Source=" + Path.Combine(AppContext.BaseDirectory, "Region.dll") + ";Mode=ReadOnly");
     connection.Open();
     var command = connection.CreateCommand();
-    command.CommandText = "select REGION_NAME from Region where REGION_ID = @id";
-    command.Parameters.AddWithValue("@id", int.TryParse(id, out var regionId) ? regionId : -1);
-    return command.ExecuteScalar() as string;
+    command.CommandText = "select REGION_ID, REGION_NAME from Region";
+    using var reader = command.ExecuteReader();
+    while (reader.Read())
+        regionNames[reader.GetInt32(0).ToString()] = reader.GetString(1);
 }
 
 int Update(XElement model, Dictionary<string, string> fields)
@@ -46,7 +48,7 @@ int Update(XElement model, Dictionary<string, string> fields)
     foreach (var (sent, stored) in fields)
     {
         var value = model.Element(tempuri + sent)?.Value;
-        account[stored] = sent is "AREA" or "CITY" ? RegionName(value) : value;
+        account[stored] = sent is "AREA" or "CITY" ? regionNames.GetValueOrDefault(value ?? "") : value;
     }
     return 1;
 }
