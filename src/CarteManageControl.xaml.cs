@@ -180,7 +180,8 @@ namespace Solredex.CC.CarteManageUserControl
                 this.m_piControl.txt_Person_Homepage.IsReadOnly = true;
             }
 
-            m_piControl.DataContext = m_DataContextModel;
+            // The form edits a copy, so cancel or a failed save leaves m_DataContextModel as stored.
+            m_piControl.DataContext = Generic.copyObject2Vo(m_DataContextModel, new UserInfoModel());
             m_piControl.border_Avatar.Background = m_DataContextModel.SEX ? (this.Resources["app_Avatar_WomenBrush"] as ImageBrush) : (this.Resources["app_Avatar_ManBrush"] as ImageBrush);
             // SEX true means female ("女") and false means male ("男"). The save handler maps any
             // text other than "男" back to true.
@@ -222,7 +223,7 @@ namespace Solredex.CC.CarteManageUserControl
                 this.m_mcControl.txt_Company_Homepage.IsReadOnly = true;
             }
 
-            m_mcControl.DataContext = m_DataContextModel;
+            m_mcControl.DataContext = Generic.copyObject2Vo(m_DataContextModel, new UserInfoModel());
             m_mcControl.border_Avatar.Background = m_DataContextModel.SEX ? (this.Resources["app_Avatar_WomenBrush"] as ImageBrush) : (this.Resources["app_Avatar_ManBrush"] as ImageBrush);
             m_mcControl.cbox_User_AREA.Text = m_DataContextModel.COMPANY_AREA;
             m_mcControl.cbox_User_CITY.Text = m_DataContextModel.COMPANY_CITY;
@@ -241,7 +242,7 @@ namespace Solredex.CC.CarteManageUserControl
         void bnt_Cancel_Click(object sender, RoutedEventArgs e)
         {
             // Cancel only returns to the first tab. Rebuilding that tab shows the card from
-            // m_DataContextModel.
+            // m_DataContextModel, which the edit tabs never changed.
             this.tabControl_CarteManage.SelectedIndex = 0;
         }
 
@@ -250,8 +251,7 @@ namespace Solredex.CC.CarteManageUserControl
         /// </summary>
         void bnt_PersonalDetermine_Click(object sender, RoutedEventArgs e)
         {
-            // This is the same model that was assigned to m_DataContextModel when the tab was
-            // built.
+            // This is the copy of m_DataContextModel that the tab was built on.
             UserInfoModel newUserInfo = m_piControl.DataContext as UserInfoModel;
 
             if (string.IsNullOrEmpty(newUserInfo.REAL_NAME))
@@ -300,11 +300,15 @@ namespace Solredex.CC.CarteManageUserControl
             };
 
             UserInfoService.UserInfoService webServer = new UserInfoService.UserInfoService();
-            // The list is refreshed only when the service reports at least one updated row. On 0
-            // no message is shown and the form keeps its current values.
+            // The card is refreshed only when the service reports at least one updated row. On 0
+            // the user is told, and the form keeps its values for another try.
             if (webServer.UpdateUserInfo(accountInfo) > 0)
             {
                 UpdateLoadDataContext();//更新数据
+            }
+            else
+            {
+                OpenPromptWindow("保存失败！");
             }
         }
         /// <summary>
@@ -354,6 +358,10 @@ namespace Solredex.CC.CarteManageUserControl
             if (webServer.UpdateCompanyInfo(accountInfo) > 0)
             {
                 UpdateLoadDataContext();//更新数据
+            }
+            else
+            {
+                OpenPromptWindow("保存失败！");
             }
         }
 
