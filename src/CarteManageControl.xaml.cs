@@ -27,7 +27,7 @@ namespace Solredex.CC.CarteManageUserControl
         /// <summary>
         /// 省市区
         /// </summary>
-        private RegionDAL reginDal;
+        private RegionDAL regionDal;
         Border m_border;
         #endregion
 
@@ -45,7 +45,7 @@ namespace Solredex.CC.CarteManageUserControl
             this.tabControl_CarteManage.SelectionChanged += new SelectionChangedEventHandler(tabControl_CarteManage_SelectionChanged);
 
             // Province and city data are read from Region.dll in the application folder.
-            reginDal = new RegionDAL(Application.Current.Properties["ApplicationExecutionPath"] + "\\Region.dll");
+            regionDal = new RegionDAL(Application.Current.Properties["ApplicationExecutionPath"] + "\\Region.dll");
             this.Loaded += new RoutedEventHandler(CarteManageControl_Loaded);
         }
 
@@ -166,11 +166,11 @@ namespace Solredex.CC.CarteManageUserControl
             if (this.m_DataContextModel.ID != AppStaticData.CurrentUserInfo.ID)
             {
                 m_piControl.bnt_UpdateAvatar.Visibility = Visibility.Collapsed;
-                m_piControl.spanel_Operage.Visibility = Visibility.Collapsed;
+                m_piControl.spanel_Operate.Visibility = Visibility.Collapsed;
 
                 this.m_piControl.txt_Real_Name.IsReadOnly = true;
                 this.m_piControl.cbox_Sex.IsEnabled = false;
-                this.m_piControl.txt_Moble.IsReadOnly = true;
+                this.m_piControl.txt_Mobile.IsReadOnly = true;
                 this.m_piControl.txt_Im.IsReadOnly = true;
                 this.m_piControl.txt_User_Telephone.IsReadOnly = true;
                 this.m_piControl.txt_User_Email.IsReadOnly = true;
@@ -209,7 +209,7 @@ namespace Solredex.CC.CarteManageUserControl
             if (this.m_DataContextModel.ID != AppStaticData.CurrentUserInfo.ID)
             {
                 m_mcControl.bnt_UpdateAvatar.Visibility = Visibility.Collapsed;
-                m_mcControl.spanel_Operage.Visibility = Visibility.Collapsed;
+                m_mcControl.spanel_Operate.Visibility = Visibility.Collapsed;
 
                 this.m_mcControl.txt_Company_Name.IsReadOnly = true;
                 this.m_mcControl.txt_Company_Email.IsReadOnly = true;
@@ -264,7 +264,7 @@ namespace Solredex.CC.CarteManageUserControl
             if (string.IsNullOrEmpty(newUserInfo.MOBILE))
             {
                 OpenPromptWindow("手机号码不能为空！");
-                m_piControl.txt_Moble.Focus();
+                m_piControl.txt_Mobile.Focus();
                 return;
             }
 
@@ -445,14 +445,14 @@ namespace Solredex.CC.CarteManageUserControl
         private void BindArea(ComboBox comboBox)
         {
             // LEVEL=0 selects the top-level regions used as provinces.
-            List<RegionModel> lsitRegion = reginDal.GetListArray(@"  LEVEL=0  ");
+            List<RegionModel> listRegion = regionDal.GetListArray(@"  LEVEL=0  ");
             // The placeholder has a null REGION_ID, so leaving it selected sends 0 as AREA or CITY
             // on save.
-            lsitRegion.Insert(0, new RegionModel { REGION_ID = null, REGION_NAME = "==请选择==" });
+            listRegion.Insert(0, new RegionModel { REGION_ID = null, REGION_NAME = "==请选择==" });
 
             comboBox.SelectedValuePath = "REGION_ID";
             comboBox.DisplayMemberPath = "REGION_NAME";
-            comboBox.ItemsSource = lsitRegion;
+            comboBox.ItemsSource = listRegion;
             comboBox.SelectedIndex = 0;
 
         }
@@ -472,7 +472,7 @@ namespace Solredex.CC.CarteManageUserControl
                 {
                     // areaId has already been parsed as an int, so only digits are inserted into
                     // this filter.
-                    List<RegionModel> listCity = reginDal.GetListArray(" PARENT_ID='" + areaId + "'  ");
+                    List<RegionModel> listCity = regionDal.GetListArray(" PARENT_ID='" + areaId + "'  ");
                     listCity.Insert(0, new RegionModel { REGION_ID = null, REGION_NAME = "==请选择==" });
 
                     bindComboBox.SelectedValuePath = "REGION_ID";
