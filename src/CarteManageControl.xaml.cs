@@ -23,7 +23,7 @@ namespace Solredex.CC.CarteManageUserControl
         #region 私有字段
         private WebBrowserOverlayWF m_webBrowser = null;
         private PersonalInfoControl m_piControl;
-        private CompanyInfoControl m_mcControl;
+        private CompanyInfoControl m_ciControl;
         /// <summary>
         /// 省市区
         /// </summary>
@@ -134,11 +134,11 @@ namespace Solredex.CC.CarteManageUserControl
                 myInfoControl.border_Avatar.Background = m_DataContextModel.SEX ? (this.Resources["app_Avatar_WomenBrush"] as ImageBrush) : (this.Resources["app_Avatar_ManBrush"] as ImageBrush);
                 myInfoControl.DataContext = m_DataContextModel;
 
-                string appDirectorPath = DigitalConvert.ToString(Application.Current.Properties["ApplicationDocumentPath"], "");
+                string appDocumentPath = DigitalConvert.ToString(Application.Current.Properties["ApplicationDocumentPath"], "");
                 // The folder is taken from the current user's identity, but the file name from the
                 // displayed card's identity. For example: <documents>\Mycc Files\<my
                 // identity>\Cartes\<card identity>.jpg.
-                string cartesPath = appDirectorPath + "\\Mycc Files\\" + AppStaticData.CurrentUserInfo.USER_IDENTITY + "\\Cartes";
+                string cartesPath = appDocumentPath + "\\Mycc Files\\" + AppStaticData.CurrentUserInfo.USER_IDENTITY + "\\Cartes";
                 myInfoControl.img_myCarte.Source = new BitmapImage(new Uri(cartesPath + "\\" + m_DataContextModel.USER_IDENTITY + ".jpg"));
             }
             catch (Exception)
@@ -202,37 +202,37 @@ namespace Solredex.CC.CarteManageUserControl
         /// </summary>
         private void LoadCompanyInfoControl()
         {
-            m_mcControl = new CompanyInfoControl();
-            m_mcControl.cbox_User_AREA.SelectionChanged += new SelectionChangedEventHandler(cbox_User_AREA_SelectionChangedm);
-            BindArea(m_mcControl.cbox_User_AREA);
+            m_ciControl = new CompanyInfoControl();
+            m_ciControl.cbox_User_AREA.SelectionChanged += new SelectionChangedEventHandler(cbox_Company_AREA_SelectionChanged);
+            BindArea(m_ciControl.cbox_User_AREA);
 
             if (this.m_DataContextModel.ID != AppStaticData.CurrentUserInfo.ID)
             {
-                m_mcControl.bnt_UpdateAvatar.Visibility = Visibility.Collapsed;
-                m_mcControl.spanel_Operate.Visibility = Visibility.Collapsed;
+                m_ciControl.bnt_UpdateAvatar.Visibility = Visibility.Collapsed;
+                m_ciControl.spanel_Operate.Visibility = Visibility.Collapsed;
 
-                this.m_mcControl.txt_Company_Name.IsReadOnly = true;
-                this.m_mcControl.txt_Company_Email.IsReadOnly = true;
-                this.m_mcControl.txt_Company_Telephone.IsReadOnly = true;
-                this.m_mcControl.txt_Company_Fax.IsReadOnly = true;
-                this.m_mcControl.txt_Position.IsReadOnly = true;
-                this.m_mcControl.cbox_User_AREA.IsEnabled = false;
-                this.m_mcControl.cbox_User_CITY.IsEnabled = false;
-                this.m_mcControl.txt_Company_Address.IsReadOnly = true;
-                this.m_mcControl.txt_Operating_Range.IsReadOnly = true;
-                this.m_mcControl.txt_Company_Homepage.IsReadOnly = true;
+                this.m_ciControl.txt_Company_Name.IsReadOnly = true;
+                this.m_ciControl.txt_Company_Email.IsReadOnly = true;
+                this.m_ciControl.txt_Company_Telephone.IsReadOnly = true;
+                this.m_ciControl.txt_Company_Fax.IsReadOnly = true;
+                this.m_ciControl.txt_Position.IsReadOnly = true;
+                this.m_ciControl.cbox_User_AREA.IsEnabled = false;
+                this.m_ciControl.cbox_User_CITY.IsEnabled = false;
+                this.m_ciControl.txt_Company_Address.IsReadOnly = true;
+                this.m_ciControl.txt_Operating_Range.IsReadOnly = true;
+                this.m_ciControl.txt_Company_Homepage.IsReadOnly = true;
             }
 
-            m_mcControl.DataContext = Generic.copyObject2Vo(m_DataContextModel, new UserInfoModel());
-            m_mcControl.border_Avatar.Background = m_DataContextModel.SEX ? (this.Resources["app_Avatar_WomenBrush"] as ImageBrush) : (this.Resources["app_Avatar_ManBrush"] as ImageBrush);
-            m_mcControl.cbox_User_AREA.Text = m_DataContextModel.COMPANY_AREA;
-            m_mcControl.cbox_User_CITY.Text = m_DataContextModel.COMPANY_CITY;
+            m_ciControl.DataContext = Generic.copyObject2Vo(m_DataContextModel, new UserInfoModel());
+            m_ciControl.border_Avatar.Background = m_DataContextModel.SEX ? (this.Resources["app_Avatar_WomenBrush"] as ImageBrush) : (this.Resources["app_Avatar_ManBrush"] as ImageBrush);
+            m_ciControl.cbox_User_AREA.Text = m_DataContextModel.COMPANY_AREA;
+            m_ciControl.cbox_User_CITY.Text = m_DataContextModel.COMPANY_CITY;
 
-            m_mcControl.bnt_UpdateAvatar.Click += new RoutedEventHandler(bnt_UpdateAvatar_Click);
-            m_mcControl.bnt_Determine.Click += new RoutedEventHandler(bnt_CompanyDetermine_Click);
-            m_mcControl.bnt_Cancel.Click += new RoutedEventHandler(bnt_Cancel_Click);
+            m_ciControl.bnt_UpdateAvatar.Click += new RoutedEventHandler(bnt_UpdateAvatar_Click);
+            m_ciControl.bnt_Determine.Click += new RoutedEventHandler(bnt_CompanyDetermine_Click);
+            m_ciControl.bnt_Cancel.Click += new RoutedEventHandler(bnt_Cancel_Click);
 
-            this.tabItem_CompanyInfoControl.Content = m_mcControl;
+            this.tabItem_CompanyInfoControl.Content = m_ciControl;
 
         }
 
@@ -328,18 +328,18 @@ namespace Solredex.CC.CarteManageUserControl
         {
        
 
-            UserInfoModel newUserInfo = m_mcControl.DataContext as UserInfoModel;
+            UserInfoModel newUserInfo = m_ciControl.DataContext as UserInfoModel;
             if (string.IsNullOrEmpty(newUserInfo.COMPANY_NAME))
             {
                 PromptWindow pw = new PromptWindow();
                 pw.SetPromptText("公司名称不能为空！");
                 pw.ShowDialog();
 
-                m_mcControl.txt_Company_Name.Focus();
+                m_ciControl.txt_Company_Name.Focus();
                 return;
             }
 
-            UserInfoService.CompanyInfoModel accountInfo = new UserInfoService.CompanyInfoModel
+            UserInfoService.CompanyInfoModel companyInfo = new UserInfoService.CompanyInfoModel
             {
                 ID = newUserInfo.ID,
                 COMPANY_NAME = newUserInfo.COMPANY_NAME,
@@ -347,15 +347,15 @@ namespace Solredex.CC.CarteManageUserControl
                 TELEPHONE = newUserInfo.COMPANY_TELEPHONE,
                 FAX = newUserInfo.COMPANY_FAX,
                 POSITION = newUserInfo.POSITION,
-                AREA = DigitalConvert.ToInt(m_mcControl.cbox_User_AREA.SelectedValue, 0),
-                CITY = DigitalConvert.ToInt(m_mcControl.cbox_User_CITY.SelectedValue, 0),
+                AREA = DigitalConvert.ToInt(m_ciControl.cbox_User_AREA.SelectedValue, 0),
+                CITY = DigitalConvert.ToInt(m_ciControl.cbox_User_CITY.SelectedValue, 0),
                 ADDRESS = newUserInfo.COMPANY_ADDRESS,
                 OPERATING_RANGE = newUserInfo.OPERATING_RANGE,
                 COMPANY_HOMEPAGE = newUserInfo.COMPANY_HOMEPAGE
             };
 
             UserInfoService.UserInfoService webServer = new UserInfoService.UserInfoService();
-            if (webServer.UpdateCompanyInfo(accountInfo) > 0)
+            if (webServer.UpdateCompanyInfo(companyInfo) > 0)
             {
                 UpdateLoadDataContext();//更新数据
             }
@@ -433,9 +433,9 @@ namespace Solredex.CC.CarteManageUserControl
         /// <summary>
         /// 公司信息选择行政的事件
         /// </summary>
-        private void cbox_User_AREA_SelectionChangedm(object sender, SelectionChangedEventArgs e)
+        private void cbox_Company_AREA_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            BindCity(sender as ComboBox, m_mcControl.cbox_User_CITY);
+            BindCity(sender as ComboBox, m_ciControl.cbox_User_CITY);
         }
 
         /// <summary>
