@@ -55,7 +55,7 @@ namespace Solredex.CC.CarteManageUserControl
             // created. m_DataContextModel must be set before this control loads.
             if ((this.m_DataContextModel.ID == AppStaticData.CurrentUserInfo.ID) || (this.m_DataContextModel.Creator == AppStaticData.CurrentUserInfo.ID))
             {
-                this.tabItem_CarteTemplateControl.Visibility = System.Windows.Visibility.Visible;
+                this.tabItem_CarteTemplateControl.Visibility = Visibility.Visible;
             }
         }
 
@@ -511,19 +511,19 @@ namespace Solredex.CC.CarteManageUserControl
 
             // The service proxy type is copied into the app's own UserInfoModel before it is
             // stored anywhere.
-            UserInfoModel newUserModel = Solredex.CC.DigitalHelper.Generic.copyObject2Vo(appModel, new UserInfoModel()) as UserInfoModel;
+            UserInfoModel newUserModel = Generic.copyObject2Vo(appModel, new UserInfoModel()) as UserInfoModel;
             m_DataContextModel = newUserModel;//更新本窗体DataContext
 
             //保存该数据模型到本地库
             CarteInfoModel carteInfo = new CarteInfoModel
             {
                 CarteID = newUserModel.ID,
-                Carte = Solredex.CC.DigitalHelper.P2PHelper.GetBinaryFormatData(newUserModel)
+                Carte = P2PHelper.GetBinaryFormatData(newUserModel)
             };
 
             //更改,更新当前名片数据的(全局对象、主窗体DataContext，本地库数据)
             AppStaticData.CurrentUserInfo = newUserModel;//保存全局
-            (Application.Current.MainWindow.DataContext) = AppStaticData.CurrentUserInfo;//更新主程序DataContext
+            Application.Current.MainWindow.DataContext = AppStaticData.CurrentUserInfo;//更新主程序DataContext
 
             // The same model is also serialized into the local info.db store, keyed by the card
             // ID.
